@@ -53,7 +53,6 @@ namespace sleep {
         private static string SelectType() {
             List<string> types = new List<string> {"Berry","Ingredient","Skill"};
             int i;
-            string type = null;
             while (true) {
                 i = 1;
                 Console.WriteLine("Types: ");
@@ -63,8 +62,7 @@ namespace sleep {
                 }
                 int num = GetNum("Type: ");
                 if(num > 0 && num < types.Count+1) {
-                    type = types[num-1];
-                    return type;
+                    return types[num-1];
                 }
                 else {
                     Console.WriteLine(string.Format("{0} is not a valid option", num));
@@ -74,7 +72,6 @@ namespace sleep {
         private static string SelectNature() {
             List<string> natures = new List<string> { "Lonely", "Adamant", "Naughty", "Brave", "Bold", "Impish", "Lax", "Relaxed", "Modest", "Mild", "Rash", "Quiet", "Calm", "Gentle", "Careful", "Sassy", "Timid", "Hasty", "Jolly", "Naive", "Bashful", "Hardy", "Docile", "Quirky", "Serious" };
             int i;
-            string nature = null;
             while (true) {
                 i = 1;
                 Console.WriteLine("Natures:");
@@ -84,8 +81,7 @@ namespace sleep {
                 }
                 int num = GetNum("Nature: ");
                 if (num > 0 && num < natures.Count+1) {
-                    nature = natures[num-1];
-                    return nature;
+                    return natures[num-1];
                 }
                 else {
                     Console.WriteLine(string.Format("{0} is not a valid option", num));
